@@ -8,8 +8,6 @@ using System.Drawing.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CustomControls;
-using DataTable;
-using DockingForm;
 using NorviTra.Hepler;
 using MultiLingual;
 using PrinterManager.Model;
@@ -381,7 +379,7 @@ namespace NorviTra.AidForm
 					// Save/Restore undoes each cell's rotation, scale, clip and hints, so cells do
 					// not affect each other.
 					GraphicsState gstate = g.Save();
-					Module_Label module_Label = TemplateList[num - 1][i * LabelPage.Columns + j];
+					Module_Label module_Label = TemplateList[this.num - 1][i * LabelPage.Columns + j];
 					// Draws from a copy, which is disposed after the cell; the label's own image
 					// is left untouched.
 					Bitmap bitmap = ((module_Label.Image != null) ? new Bitmap(module_Label.Image) : null);
