@@ -224,8 +224,6 @@ namespace NorviTra.AidForm
 				InitializeComponent();
 				Localization.RefreshDialogLanguage(this);
 				num = 1;
-				label8.Text = (txtFileName.Text = LabelPage?.Name);
-				txtFileSize.Text = LabelPage?.AreaSize.Width + "dot*" + LabelPage?.AreaSize.Height + "dot";
 			}
 			catch (Exception ex)
 			{
@@ -243,6 +241,8 @@ namespace NorviTra.AidForm
 		{
 			try
 			{
+				label8.Text = (txtFileName.Text = LabelPage?.Name);
+				txtFileSize.Text = LabelPage?.AreaSize.Width + "dot*" + LabelPage?.AreaSize.Height + "dot";
 				string text = XmlHelper<object>.Read("PrinterSetting//PrintXML.xml", "PrinterSetting//SavePrinter//Type", "");
 				// Reselects the printer saved in the settings file. Setting SelectedItem raises
 				// SelectedIndexChanged, which writes the choice back to the same file.
