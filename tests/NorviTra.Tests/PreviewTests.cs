@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using NorviTra.AidForm;
 using Xunit;
 
@@ -139,6 +141,29 @@ namespace NorviTra.Tests
 			Find<TextBox>("PaginationScopeValue").Text = "1-3,5";
 			Assert.True(Find<RadioButton>("PaginationScope").Checked);
 			Assert.Equal("8", total.Text);
+		}
+	
+		[Fact]
+		public void PrinterChoice_IsSavedAndSelectedOnTheNextOpen()
+		{
+			// A second queue, so that the choice differs from the fallback to the default printer.
+			Process.Start("lpadmin", "-p NorviTraTest -E -v ptt:/").WaitForExit();
+			try
+			{
+				using (PreviewTests first = new PreviewTests())
+				{
+					first.Find<ComboBox>("PrinterList").SelectedItem = "NorviTraTest";
+				}
+				Assert.Equal("NorviTraTest", XDocument.Load("PrinterSetting/PrintXML.xml").Root.Element("SavePrinter").Element("Type").Value);
+				using (PreviewTests next = new PreviewTests())
+				{
+					Assert.Equal("NorviTraTest", next.Find<ComboBox>("PrinterList").SelectedItem);
+				}
+			}
+			finally
+			{
+				Process.Start("lpadmin", "-x NorviTraTest").WaitForExit();
+			}
 		}
 	}
 }
