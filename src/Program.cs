@@ -50,6 +50,7 @@ namespace NorviTra
 			DBdata.ReadXML(path);
 			string folder = Path.GetDirectoryName(Path.GetFullPath(path));
 			int perPage = labelPage.Rows * labelPage.Columns;
+			Size labelSize = new Size((int)((decimal)labelPage.Width * labelPage.Px), (int)((decimal)labelPage.Height * labelPage.Px));
 			List<Module_Label[]> pages = new List<Module_Label[]>();
 			for (int k = 0; k < DBdata.dicxml.Count || k % perPage != 0; k++)
 			{
@@ -58,7 +59,7 @@ namespace NorviTra
 					pages.Add(new Module_Label[perPage]);
 				}
 				Module_Label label = new Module_Label();
-				label.Size = new Size((int)((decimal)labelPage.Width * labelPage.Px), (int)((decimal)labelPage.Height * labelPage.Px));
+				label.Size = labelSize;
 				if (k < DBdata.dicxml.Count)
 				{
 					SetProperties(label, DBdata.dicxml[k + 1], folder);
