@@ -480,8 +480,12 @@ namespace NorviTra.AidForm
 		{
 			DriverOs driverOs = new DriverOs();
 			// Set before printing and cleared with nulls afterwards; the catch below lets the
-			// reset run even when printing throws.
-			driverOs.SetDriverKey(LabelPage.Name, txtnumber.Text);
+			// reset run even when printing throws. A key that cannot be written is shown, and the
+			// print goes on with the driver's own settings.
+			if (!driverOs.SetDriverKey(LabelPage.Name, txtnumber.Text))
+			{
+				MessageBox.Show("The label type and copies could not be written to the PTT-00AH driver.");
+			}
 			SetF(base.Handle);
 			try
 			{

@@ -47,8 +47,8 @@ namespace NorviTra.Hepler
                     {
                         File.Delete(path);
                     }
-                    System.IO.FileStream file = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                    System.IO.StreamWriter SW = new System.IO.StreamWriter(file, System.Text.Encoding.GetEncoding("UTF-8"));
+                    using System.IO.FileStream file = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                    using System.IO.StreamWriter SW = new System.IO.StreamWriter(file, System.Text.Encoding.GetEncoding("UTF-8"));
                     System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                     xmlDoc.XmlResolver = null;
                     xmlDoc.Load(stream);
@@ -139,7 +139,8 @@ namespace NorviTra.Hepler
                     #region "文本对象"
                     case "WinText":
                         AngleRound = int.Parse(XmlDocumentHelper.ReadXmlElement(node, "AngleRound"));
-                        Data = XmlDocumentHelper.ReadXmlElement(node, "Data");
+                        // A double quote inside a quoted TSPL string is written as \["].
+                        Data = XmlDocumentHelper.ReadXmlElement(node, "Data").Replace("\"", "\\[\"]");
                         ColumnName = XmlDocumentHelper.ReadXmlElement(node, "ColumnName");
                         // A non-empty ColumnName takes precedence over the literal text and
                         // becomes a "{$ColumnName}" placeholder.
@@ -217,7 +218,7 @@ namespace NorviTra.Hepler
                         // throws and the object fails.
                         int HasLable = Convert.ToInt16(Convert.ToBoolean(XmlDocumentHelper.ReadXmlElement(node, "HasLabel")));
                         AngleRound = int.Parse(XmlDocumentHelper.ReadXmlElement(node, "AngleRound"));
-                        Data = XmlDocumentHelper.ReadXmlElement(node, "Data");
+                        Data = XmlDocumentHelper.ReadXmlElement(node, "Data").Replace("\"", "\\[\"]");
                         font = XmlDocumentHelper.ReadFont2Xml(node, "Font");
                         ColumnName = XmlDocumentHelper.ReadXmlElement(node, "ColumnName");
                         Data = (ColumnName == "" ? Data : "{$" + ColumnName + "}");//有数据源就放数据源
@@ -297,7 +298,7 @@ namespace NorviTra.Hepler
                     #region "QR码"
                     case "QRCode":
                         string ECC = XmlDocumentHelper.ReadXmlElement(node, "Type");
-                        Data = XmlDocumentHelper.ReadXmlElement(node, "Data");
+                        Data = XmlDocumentHelper.ReadXmlElement(node, "Data").Replace("\"", "\\[\"]");
                         ColumnName = XmlDocumentHelper.ReadXmlElement(node, "ColumnName");
                         Data = (ColumnName == "" ? Data : "{$" + ColumnName + "}");
                         startPoint = TransformCoordinates(startX, startY, Rotate);

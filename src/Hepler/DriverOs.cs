@@ -56,7 +56,8 @@ namespace NorviTra.Hepler
         /// </summary>
         /// <param name="name">标签类型</param>
         /// <param name="value">打印份数</param>
-        public void SetDriverKey(string name=null,string value=null)
+        /// <returns>false when the driver key could not be written</returns>
+        public bool SetDriverKey(string name=null,string value=null)
         {
             try
             {
@@ -77,7 +78,7 @@ namespace NorviTra.Hepler
                 if (name == null && value == null) { result = new byte[0]; }
                 RegistryKey regPrinter = Registry.LocalMachine;
                 // Needs write access to HKLM and an existing PTT-00AH queue. A missing key makes
-                // subKey null, and every failure here is swallowed.
+                // subKey null; any failure here returns false.
                 RegistryKey subKey = regPrinter.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Print\Printers\PTT-00AH\PrinterDriverData", true);
                 subKey.SetValue("LANRETIASetting", result); 
                 regPrinter.Close();
@@ -85,8 +86,9 @@ namespace NorviTra.Hepler
             }
             catch (Exception)
             {
-
+                return false;
             }
+            return true;
         }
 
 

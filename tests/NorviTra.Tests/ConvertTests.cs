@@ -11,7 +11,7 @@ namespace NorviTra.Tests
 	public class ConvertTests
 	{
 		internal const string Layout = @"<PrtLable><PictureArea><AreaSize>400,240</AreaSize></PictureArea><ObjectList>
-<DrawObject><Type>WinText</Type><Key>1</Key><StartX>10</StartX><StartY>20</StartY><AngleRound>0</AngleRound><Data>AB
+<DrawObject><Type>WinText</Type><Key>1</Key><StartX>10</StartX><StartY>20</StartY><AngleRound>0</AngleRound><Data>A""B
 CD</Data><ColumnName></ColumnName><Font Name='DejaVu Sans' Size='9' /><DataSourceType>0</DataSourceType><RowSpacing1>0</RowSpacing1></DrawObject>
 <DrawObject><Type>TimeText</Type><StartX>0</StartX><StartY>0</StartY></DrawObject>
 <DrawObject><Type>WinText</Type><StartX>10</StartX><StartY>60</StartY><AngleRound>0</AngleRound><Data>x</Data><ColumnName></ColumnName><Font Name='DejaVu Sans' Size='9' Style='Bold' /><DataSourceType>2</DataSourceType><MigrationTime>0</MigrationTime><DataFormat>yyyy-MM-dd</DataFormat></DrawObject>
@@ -40,7 +40,7 @@ CD</Data><ColumnName></ColumnName><Font Name='DejaVu Sans' Size='9' /><DataSourc
 			Assert.Equal(new[]
 			{
 				"SIZE 50mm,30mm", "GAP 2 mm, 0 mm", "", "CLS", "BOLD 0",
-				"TEXT 11,20,\"DejaVu Sans.ttf\",0,12,12,\"AB\"",
+				"TEXT 11,20,\"DejaVu Sans.ttf\",0,12,12,\"A\\[\"]B\"",
 				"TEXT 11," + (20 + (int)(h * 0.904f)) + ",\"DejaVu Sans.ttf\",0,12,12,\"CD\"",
 				"BOLD 1",
 				"TEXT 11,60,\"DejaVu Sans.ttf\",0,12,12,\"{$TIME 0 yyyy-MM-dd}\"",

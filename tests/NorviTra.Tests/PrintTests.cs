@@ -59,13 +59,29 @@ namespace NorviTra.Tests
 		public void SetDriverKey_StoresTheTemplateAndPiecesCommands()
 		{
 			DriverOs driverOs = new DriverOs();
-			driverOs.SetDriverKey("ZS5", "3");
+			Assert.True(driverOs.SetDriverKey("ZS5", "3"));
 			Assert.Equal("\u001B\u001C& V1 setval \"template\" \"ZS5,0,4,100101100000\"\r\n\u001B\u001C& V1 setval \"job_pieces\" \"3\"\r\n",
 				Encoding.ASCII.GetString(DriverSetting()));
 			driverOs.SetDriverKey("ZX", "1\"\r\n2");
 			Assert.Equal("\u001B\u001C& V1 setval \"template\" \"\"\r\n\u001B\u001C& V1 setval \"job_pieces\" \"12\"\r\n",
 				Encoding.ASCII.GetString(DriverSetting()));
 			driverOs.Dispose();
+		}
+
+		[Fact]
+		public void SetDriverKey_WithoutTheDriverKey_ReturnsFalse()
+		{
+			DriverOs driverOs = new DriverOs();
+			Registry.LocalMachine.DeleteSubKeyTree(DriverKey);
+			try
+			{
+				Assert.False(driverOs.SetDriverKey("ZS5", "3"));
+			}
+			finally
+			{
+				Registry.LocalMachine.CreateSubKey(DriverKey).Close();
+				driverOs.Dispose();
+			}
 		}
 
 		[Fact]
