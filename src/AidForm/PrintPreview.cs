@@ -336,6 +336,13 @@ namespace NorviTra.AidForm
 			{
 				txtAircraftModels.Text = PrinterList.SelectedItem.ToString();
 				XmlHelper<object>.Update("PrinterSetting//PrintXML.xml", "PrinterSetting//SavePrinter//Type", "", PrinterList.SelectedItem.ToString());
+				// Loads the settings saved for this printer into printDocument1, which the print
+				// handler copies from.
+				string setting = XmlHelper<object>.Read(XmlPath, "PrinterSetting//PrinterName//" + PrinterList.SelectedItem.ToString().Replace(" ", ""), "");
+				if (setting != "")
+				{
+					printDocument1.PrinterSettings = DriverOs.SettingFromString(setting);
+				}
 			}
 		}
 
@@ -349,6 +356,7 @@ namespace NorviTra.AidForm
 			txtnum.Text = num.ToString();
 			PreviewPanel.Width = bitmap.Width;
 			PreviewPanel.Height = bitmap.Height;
+			pictureBox1.BackgroundImage?.Dispose();
 			pictureBox1.BackgroundImage = bitmap;
 			// Size is reset to the bitmap first so the zoom applies to the full size and does not
 			// compound.
@@ -356,6 +364,8 @@ namespace NorviTra.AidForm
 			// The bitmap stays alive as the picture box background; only the Graphics is released.
 			g.Dispose();
 			SetControlsLocation();
+			// The current page may have changed, so the page list is rebuilt.
+			CalculatePrintNumber();
 		}
 
 		/// <summary>
@@ -422,7 +432,7 @@ namespace NorviTra.AidForm
 						}
 						g.DrawString(module_Label.Text, module_Label.Font, brush, rect, format);
 					}
-					else if (bitmap != null)
+					if (bitmap != null)
 					{
 						Size size = bitmap.Size;
 						RectangleF rect2 = new RectangleF(0f, 0f, viewRect.Width, viewRect.Height);
@@ -557,8 +567,8 @@ namespace NorviTra.AidForm
 								}
 								graphics.DrawString(module_Label.Text, module_Label.Font, brush, rect, format);
 							}
-							// Unlike the preview, an image is drawn here even when the label also
-							// has text.
+							// As in the preview, an image is drawn even when the label also has
+							// text.
 							if (bitmap != null)
 							{
 								Size size = bitmap.Size;
@@ -595,6 +605,7 @@ namespace NorviTra.AidForm
 			catch (Exception ex)
 			{
 				SimpleLog.Log(ex.Message);
+				MessageBox.Show(ex.Message);
 			}
 			driverOs.SetDriverKey(null, null);
 			driverOs.Dispose();
@@ -660,8 +671,8 @@ namespace NorviTra.AidForm
 						return;
 					}
 					// Accepts items like "1-3,5", giving 1, 2, 3, 5. A reversed range adds
-					// nothing, duplicates are kept, and a bad item stops parsing with the pages
-					// read so far.
+					// nothing, duplicates are kept, a bad item stops parsing with the pages read
+					// so far, and pages outside 1 to the page count are dropped.
 					string[] array = PaginationScopeValue.Text.Split(',');
 					for (int j = 0; j < array.Length; j++)
 					{
@@ -682,6 +693,7 @@ namespace NorviTra.AidForm
 				catch
 				{
 				}
+				list.RemoveAll(page => page < 1 || page > PrintPagination);
 				num = list.Count * printCopies;
 			}
 			txtnumber.Text = num.ToString();
@@ -743,7 +755,8 @@ namespace NorviTra.AidForm
 
 		private void btnnarrow_Click(object sender, EventArgs e)
 		{
-			coefficient -= 0.1f;
+			// Not below the 0.1 floor that the fit factor has.
+			coefficient = Math.Max(coefficient - 0.1f, 0.1f);
 			PreviewPanel.Size = new Size((int)((float)tmpBitmapWidth * coefficient), (int)((float)tmpBitmapHeight * coefficient));
 			SetControlsLocation();
 		}

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using NorviTra.AidForm;
@@ -140,7 +142,15 @@ namespace NorviTra.Tests
 			Assert.Equal("2", total.Text);
 			Find<TextBox>("PaginationScopeValue").Text = "1-3,5";
 			Assert.True(Find<RadioButton>("PaginationScope").Checked);
-			Assert.Equal("8", total.Text);
+			Assert.Equal("4", total.Text);
+		}
+
+		[Fact]
+		public void CurrentPage_IsThePageShown()
+		{
+			Find<RadioButton>("CurrentPage").Checked = true;
+			Click("btnNextData");
+			Assert.Equal(new List<int> { 2 }, typeof(PrintPreview).GetField("list", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form));
 		}
 	
 		[Fact]
