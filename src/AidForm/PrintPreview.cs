@@ -27,7 +27,7 @@ namespace NorviTra.AidForm
 
 		public LabelPage LabelPage;
 
-		private int num = 1;
+		private int pageNumber = 1;
 
 		private int printPagination = 1;
 
@@ -35,7 +35,7 @@ namespace NorviTra.AidForm
 
 		private float coefficient = 1f;
 
-		private float narrow = 1f;
+		private float fitCoefficient = 1f;
 
 		private const int WS_EX_NOACTIVATE = 134217728;
 
@@ -49,11 +49,11 @@ namespace NorviTra.AidForm
 
 		private Pen pen = new Pen(Color.Red);
 
-		private int currentprintCopies = 0;
+		private int currentPrintCopies = 0;
 
 		private int currentPrintPagination = 0;
 
-		private List<int> list;
+		private List<int> printPages;
 
 		private Point point;
 
@@ -212,7 +212,7 @@ namespace NorviTra.AidForm
 				CreateParams createParams = base.CreateParams;
 				// Adds the WS_EX_NOACTIVATE extended style, so clicking the window does not by
 				// itself make it the active window.
-				createParams.ExStyle |= 134217728;
+				createParams.ExStyle |= WS_EX_NOACTIVATE;
 				return createParams;
 			}
 		}
@@ -223,7 +223,7 @@ namespace NorviTra.AidForm
 			{
 				InitializeComponent();
 				Localization.RefreshDialogLanguage(this);
-				num = 1;
+				pageNumber = 1;
 			}
 			catch (Exception ex)
 			{
@@ -232,10 +232,10 @@ namespace NorviTra.AidForm
 		}
 
 		[DllImport("user32.dll", EntryPoint = "GetForegroundWindow", CharSet = CharSet.Auto, ExactSpelling = true)]
-		public static extern IntPtr GetF();
+		public static extern IntPtr GetForegroundWindow();
 
 		[DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
-		public static extern bool SetF(IntPtr hWnd);
+		public static extern bool SetForegroundWindow(IntPtr hWnd);
 
 		private void PrintPreview_Load(object sender, EventArgs e)
 		{
@@ -268,27 +268,22 @@ namespace NorviTra.AidForm
 				tmpBitmapHeight = LabelPage.AreaSize.Height;
 				// The longer side of the label area decides whether the preview must shrink to
 				// fit.
-				int num = ((tmpBitmapWidth > tmpBitmapHeight) ? tmpBitmapWidth : tmpBitmapHeight);
-				if (num > panel2.Width - 50)
+				int longerSide = ((tmpBitmapWidth > tmpBitmapHeight) ? tmpBitmapWidth : tmpBitmapHeight);
+				if (longerSide > panel2.Width - 50)
 				{
-					PrintPreview printPreview = this;
-					PrintPreview printPreview2 = this;
 					// Fit factor is the room left minus 0.1, kept to one decimal. With panel2 850
 					// wide and an area 1600 dots long: 800/1600 - 0.1 = 0.4.
-					double num2 = Convert.ToDouble(((double)((float)panel2.Width - 50f) / (double)num - 0.10000000149011612).ToString());
-					float num4 = (printPreview2.coefficient = float.Parse(num2.ToString("0.0")));
-					printPreview.narrow = num4;
-					// Floor of 0.1. If the area already fits, narrow stays 1.
-					if (narrow < 0.1f)
+					double fit = Convert.ToDouble(((panel2.Width - 50f) / (double)longerSide - 0.1f).ToString());
+					fitCoefficient = coefficient = float.Parse(fit.ToString("0.0"));
+					// Floor of 0.1. If the area already fits, fitCoefficient stays 1.
+					if (fitCoefficient < 0.1f)
 					{
-						PrintPreview printPreview3 = this;
-						num4 = (coefficient = 0.1f);
-						printPreview3.narrow = num4;
+						fitCoefficient = coefficient = 0.1f;
 					}
-					PreviewPanel.Size = new Size((int)((float)PreviewPanel.Width * coefficient), (int)((float)PreviewPanel.Height * coefficient));
+					PreviewPanel.Size = new Size((int)(PreviewPanel.Width * coefficient), (int)(PreviewPanel.Height * coefficient));
 				}
 				// Renders the first page, then applies the fit zoom to it.
-				num_Click(sender, e);
+				ShowPage(sender, e);
 				btnaccommodate_Click(null, null);
 			}
 			catch (Exception ex)
@@ -346,21 +341,21 @@ namespace NorviTra.AidForm
 			}
 		}
 
-		public void num_Click(object sender, EventArgs e)
+		public void ShowPage(object sender, EventArgs e)
 		{
 			Bitmap bitmap = new Bitmap(LabelPage.AreaSize.Width, LabelPage.AreaSize.Height);
 			Graphics g = Graphics.FromImage(bitmap);
 			DrawImage(g);
 			// Changes only the stored DPI after drawing; the pixel size stays AreaSize.
 			bitmap.SetResolution(300f, 300f);
-			txtnum.Text = num.ToString();
+			txtnum.Text = pageNumber.ToString();
 			PreviewPanel.Width = bitmap.Width;
 			PreviewPanel.Height = bitmap.Height;
 			pictureBox1.BackgroundImage?.Dispose();
 			pictureBox1.BackgroundImage = bitmap;
 			// Size is reset to the bitmap first so the zoom applies to the full size and does not
 			// compound.
-			PreviewPanel.Size = new Size((int)((float)PreviewPanel.Width * coefficient), (int)((float)PreviewPanel.Height * coefficient));
+			PreviewPanel.Size = new Size((int)(PreviewPanel.Width * coefficient), (int)(PreviewPanel.Height * coefficient));
 			// The bitmap stays alive as the picture box background; only the Graphics is released.
 			g.Dispose();
 			SetControlsLocation();
@@ -369,18 +364,18 @@ namespace NorviTra.AidForm
 		}
 
 		/// <summary>
-		/// Draws the current preview page (num, 1-based) into g.
+		/// Draws the current preview page (pageNumber, 1-based) into g.
 		/// </summary>
 		private void DrawImage(Graphics g)
 		{
 			g.FillRectangle(Brushes.White, 0, 0, LabelPage.AreaSize.Width, LabelPage.AreaSize.Height);
 			g.TextRenderingHint = TextRenderingHint.SingleBitPerPixelGridFit;
-			decimal d = (decimal)LabelPage.LeftMargin * LabelPage.Px;
-			decimal d2 = (decimal)LabelPage.UpperMargin * LabelPage.Px;
+			decimal left = (decimal)LabelPage.LeftMargin * LabelPage.Px;
+			decimal top = (decimal)LabelPage.UpperMargin * LabelPage.Px;
 			// Distance between label origins, in pixels. With width 40, spacing 2 and Px 8: (40 +
 			// 2) * 8 = 336 per column.
-			decimal num = ((decimal)LabelPage.Width + (decimal)LabelPage.ColumnSpacing) * LabelPage.Px;
-			decimal num2 = ((decimal)LabelPage.Height + (decimal)LabelPage.RowSpacing) * LabelPage.Px;
+			decimal columnStep = ((decimal)LabelPage.Width + (decimal)LabelPage.ColumnSpacing) * LabelPage.Px;
+			decimal rowStep = ((decimal)LabelPage.Height + (decimal)LabelPage.RowSpacing) * LabelPage.Px;
 			StringFormat format = StringFormat.GenericDefault;
 			for (int i = 0; i < LabelPage.Rows; i++)
 			{
@@ -389,12 +384,12 @@ namespace NorviTra.AidForm
 					// Save/Restore undoes each cell's rotation, scale, clip and hints, so cells do
 					// not affect each other.
 					GraphicsState gstate = g.Save();
-					Module_Label module_Label = TemplateList[this.num - 1][i * LabelPage.Columns + j];
+					Module_Label module_Label = TemplateList[pageNumber - 1][i * LabelPage.Columns + j];
 					// Draws from a copy, which is disposed after the cell; the label's own image
 					// is left untouched.
 					Bitmap bitmap = ((module_Label.Image != null) ? new Bitmap(module_Label.Image) : null);
 					ContentAlignment ca = ((module_Label.Image != null) ? module_Label.ImageAlign : module_Label.TextAlign);
-					RectangleF viewRect = new RectangleF((float)(d + num * (decimal)j), (float)(d2 + num2 * (decimal)i), module_Label.Width, module_Label.Height);
+					RectangleF viewRect = new RectangleF((float)(left + columnStep * j), (float)(top + rowStep * i), module_Label.Width, module_Label.Height);
 					if (!string.IsNullOrEmpty(module_Label.Text))
 					{
 						// The Transform getter returns a copy, so it is changed and then assigned
@@ -462,31 +457,31 @@ namespace NorviTra.AidForm
 
 		private void btnAboveData_Click(object sender, EventArgs e)
 		{
-			num = ((num > 1) ? (num - 1) : 1);
-			num_Click(sender, e);
+			pageNumber = ((pageNumber > 1) ? (pageNumber - 1) : 1);
+			ShowPage(sender, e);
 		}
 
 		private void btnNextData_Click(object sender, EventArgs e)
 		{
-			num++;
+			pageNumber++;
 			// Stops at the last page; never goes past PrintPagination.
-			num = ((num + 1 > PrintPagination) ? PrintPagination : num);
-			num_Click(sender, e);
+			pageNumber = ((pageNumber + 1 > PrintPagination) ? PrintPagination : pageNumber);
+			ShowPage(sender, e);
 		}
 
 		private void btnFrontData_Click(object sender, EventArgs e)
 		{
-			num = 1;
-			num_Click(sender, e);
+			pageNumber = 1;
+			ShowPage(sender, e);
 		}
 
 		private void btnLastData_Click(object sender, EventArgs e)
 		{
-			num = PrintPagination;
-			num_Click(sender, e);
+			pageNumber = PrintPagination;
+			ShowPage(sender, e);
 		}
 
-		private void Preview_Click(object sender, EventArgs e)
+		private void Print_Click(object sender, EventArgs e)
 		{
 			DriverOs driverOs = new DriverOs();
 			// Set before printing and cleared with nulls afterwards; the catch below lets the
@@ -496,43 +491,43 @@ namespace NorviTra.AidForm
 			{
 				MessageBox.Show("The label type and copies could not be written to the PTT-00AH driver.");
 			}
-			SetF(base.Handle);
+			SetForegroundWindow(base.Handle);
 			try
 			{
 				using PrintDocument printDocument = new PrintDocument();
 				printDocument.OriginAtMargins = false;
 				printDocument.PrinterSettings = printDocument1.PrinterSettings;
 				// PaperSize takes hundredths of an inch; the dot counts are passed as they are.
-				PaperSize paperSize = (printDocument.DefaultPageSettings.PaperSize = new PaperSize("tmp", LabelPage.AreaSize.Width, LabelPage.AreaSize.Height));
+				printDocument.DefaultPageSettings.PaperSize = new PaperSize("tmp", LabelPage.AreaSize.Width, LabelPage.AreaSize.Height);
 				// The printer chosen in the list overrides the one copied from printDocument1.
 				if (PrinterList.Text != "")
 				{
 					printDocument.PrinterSettings.PrinterName = PrinterList.Text;
 				}
 				// The handler keeps its position in fields, so they restart for every job.
-				currentprintCopies = 0;
+				currentPrintCopies = 0;
 				currentPrintPagination = 0;
 				printDocument.PrintPage += delegate(object s, PrintPageEventArgs args)
 				{
 					Graphics graphics = args.Graphics;
 					graphics.FillRectangle(Brushes.White, 0, 0, LabelPage.AreaSize.Width, LabelPage.AreaSize.Height);
 					graphics.TextRenderingHint = TextRenderingHint.SingleBitPerPixelGridFit;
-					decimal d = (decimal)LabelPage.LeftMargin * LabelPage.Px;
-					decimal d2 = (decimal)LabelPage.UpperMargin * LabelPage.Px;
-					decimal num = ((decimal)LabelPage.Width + (decimal)LabelPage.ColumnSpacing) * LabelPage.Px;
-					decimal num2 = ((decimal)LabelPage.Height + (decimal)LabelPage.RowSpacing) * LabelPage.Px;
+					decimal left = (decimal)LabelPage.LeftMargin * LabelPage.Px;
+					decimal top = (decimal)LabelPage.UpperMargin * LabelPage.Px;
+					decimal columnStep = ((decimal)LabelPage.Width + (decimal)LabelPage.ColumnSpacing) * LabelPage.Px;
+					decimal rowStep = ((decimal)LabelPage.Height + (decimal)LabelPage.RowSpacing) * LabelPage.Px;
 					StringFormat format = StringFormat.GenericDefault;
 					for (int i = 0; i < LabelPage.Rows; i++)
 					{
 						for (int j = 0; j < LabelPage.Columns; j++)
 						{
 							GraphicsState gstate = graphics.Save();
-							// list holds 1-based page numbers, so 1 is subtracted to index
+							// printPages holds 1-based page numbers, so 1 is subtracted to index
 							// TemplateList.
-							Module_Label module_Label = TemplateList[list[currentPrintPagination] - 1][i * LabelPage.Columns + j];
+							Module_Label module_Label = TemplateList[printPages[currentPrintPagination] - 1][i * LabelPage.Columns + j];
 							Bitmap bitmap = ((module_Label.Image != null) ? new Bitmap(module_Label.Image) : null);
 							ContentAlignment ca = ((module_Label.Image != null) ? module_Label.ImageAlign : module_Label.TextAlign);
-							RectangleF viewRect = new RectangleF((float)(d + num * (decimal)j), (float)(d2 + num2 * (decimal)i), module_Label.Width, module_Label.Height);
+							RectangleF viewRect = new RectangleF((float)(left + columnStep * j), (float)(top + rowStep * i), module_Label.Width, module_Label.Height);
 							if (!string.IsNullOrEmpty(module_Label.Text))
 							{
 								Matrix transform = graphics.Transform;
@@ -580,21 +575,21 @@ namespace NorviTra.AidForm
 							bitmap?.Dispose();
 						}
 					}
-					// Walks list once per copy. With list {1, 2} and 2 copies, pages print as 1,
-					// 2, 1, 2; after the fourth, the copy count reaches printCopies and
+					// Walks printPages once per copy. With printPages {1, 2} and 2 copies, pages print
+					// as 1, 2, 1, 2; after the fourth, the copy count reaches printCopies and
 					// HasMorePages stays false.
-					if (currentprintCopies < printCopies)
+					if (currentPrintCopies < printCopies)
 					{
-						if (currentPrintPagination < list.Count)
+						if (currentPrintPagination < printPages.Count)
 						{
 							currentPrintPagination++;
-							if (currentPrintPagination == list.Count)
+							if (currentPrintPagination == printPages.Count)
 							{
-								currentprintCopies++;
+								currentPrintCopies++;
 								currentPrintPagination = 0;
 							}
 						}
-						if (currentprintCopies != printCopies)
+						if (currentPrintCopies != printCopies)
 						{
 							args.HasMorePages = true;
 						}
@@ -640,32 +635,31 @@ namespace NorviTra.AidForm
 		}
 
 		/// <summary>
-		/// Rebuilds list with 1-based page numbers to print and shows the total sheet count, pages
-		/// times copies.
+		/// Rebuilds printPages with 1-based page numbers to print and shows the total sheet count,
+		/// pages times copies.
 		/// </summary>
 		private void CalculatePrintNumber()
 		{
-			int num = 0;
-			list = new List<int>();
+			int total = 0;
+			printPages = new List<int>();
 			if (All.Checked)
 			{
-				num = PrintPagination * PrintCopies;
+				total = PrintPagination * PrintCopies;
 				for (int i = 1; i <= PrintPagination; i++)
 				{
-					list.Add(i);
+					printPages.Add(i);
 				}
 			}
 			else if (CurrentPage.Checked)
 			{
-				num = printCopies;
-				// this.num is the preview page; the local num holds the total.
-				list.Add(this.num);
+				total = printCopies;
+				printPages.Add(pageNumber);
 			}
 			else
 			{
 				try
 				{
-					// An empty range leaves list empty and the shown total unchanged.
+					// An empty range leaves printPages empty and the shown total unchanged.
 					if (PaginationScopeValue.Text.Length < 1)
 					{
 						return;
@@ -673,30 +667,30 @@ namespace NorviTra.AidForm
 					// Accepts items like "1-3,5", giving 1, 2, 3, 5. A reversed range adds
 					// nothing, duplicates are kept, a bad item stops parsing with the pages read
 					// so far, and pages outside 1 to the page count are dropped.
-					string[] array = PaginationScopeValue.Text.Split(',');
-					for (int j = 0; j < array.Length; j++)
+					string[] items = PaginationScopeValue.Text.Split(',');
+					for (int j = 0; j < items.Length; j++)
 					{
-						if (array[j].Contains("-"))
+						if (items[j].Contains("-"))
 						{
-							string[] array2 = array[j].Split('-');
-							for (int k = int.Parse(array2[0]); k <= int.Parse(array2[1]); k++)
+							string[] range = items[j].Split('-');
+							for (int k = int.Parse(range[0]); k <= int.Parse(range[1]); k++)
 							{
-								list.Add(k);
+								printPages.Add(k);
 							}
 						}
 						else
 						{
-							list.Add(int.Parse(array[j]));
+							printPages.Add(int.Parse(items[j]));
 						}
 					}
 				}
 				catch
 				{
 				}
-				list.RemoveAll(page => page < 1 || page > PrintPagination);
-				num = list.Count * printCopies;
+				printPages.RemoveAll(page => page < 1 || page > PrintPagination);
+				total = printPages.Count * printCopies;
 			}
-			txtnumber.Text = num.ToString();
+			txtnumber.Text = total.ToString();
 		}
 
 		private void PaginationScope_CheckedChanged(object sender, EventArgs e)
@@ -721,9 +715,9 @@ namespace NorviTra.AidForm
 		{
 			// Brings the form to the front whenever it is activated without being the foreground
 			// window.
-			if (base.Handle != GetF())
+			if (base.Handle != GetForegroundWindow())
 			{
-				SetF(base.Handle);
+				SetForegroundWindow(base.Handle);
 			}
 		}
 
@@ -738,9 +732,9 @@ namespace NorviTra.AidForm
 			{
 				// Moves by the cursor change in screen coordinates; resetting point on each move
 				// keeps the steps from adding up.
-				int num = Cursor.Position.X - point.X;
-				int num2 = Cursor.Position.Y - point.Y;
-				PreviewPanel.Location = new Point(PreviewPanel.Location.X + num, PreviewPanel.Location.Y + num2);
+				int dx = Cursor.Position.X - point.X;
+				int dy = Cursor.Position.Y - point.Y;
+				PreviewPanel.Location = new Point(PreviewPanel.Location.X + dx, PreviewPanel.Location.Y + dy);
 				point = Cursor.Position;
 			}
 		}
@@ -749,7 +743,7 @@ namespace NorviTra.AidForm
 		{
 			coefficient += 0.1f;
 			// Zoom is taken from the stored area size, so repeated steps do not compound.
-			PreviewPanel.Size = new Size((int)((float)tmpBitmapWidth * coefficient), (int)((float)tmpBitmapHeight * coefficient));
+			PreviewPanel.Size = new Size((int)(tmpBitmapWidth * coefficient), (int)(tmpBitmapHeight * coefficient));
 			SetControlsLocation();
 		}
 
@@ -757,15 +751,15 @@ namespace NorviTra.AidForm
 		{
 			// Not below the 0.1 floor that the fit factor has.
 			coefficient = Math.Max(coefficient - 0.1f, 0.1f);
-			PreviewPanel.Size = new Size((int)((float)tmpBitmapWidth * coefficient), (int)((float)tmpBitmapHeight * coefficient));
+			PreviewPanel.Size = new Size((int)(tmpBitmapWidth * coefficient), (int)(tmpBitmapHeight * coefficient));
 			SetControlsLocation();
 		}
 
 		private void btnaccommodate_Click(object sender, EventArgs e)
 		{
 			// Goes back to the fit factor worked out at load.
-			coefficient = narrow;
-			PreviewPanel.Size = new Size((int)((float)tmpBitmapWidth * coefficient), (int)((float)tmpBitmapHeight * coefficient));
+			coefficient = fitCoefficient;
+			PreviewPanel.Size = new Size((int)(tmpBitmapWidth * coefficient), (int)(tmpBitmapHeight * coefficient));
 			SetControlsLocation();
 		}
 
@@ -778,9 +772,9 @@ namespace NorviTra.AidForm
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				int num = Cursor.Position.X - point.X;
-				int num2 = Cursor.Position.Y - point.Y;
-				PreviewPanel.Location = new Point(PreviewPanel.Location.X + num, PreviewPanel.Location.Y + num2);
+				int dx = Cursor.Position.X - point.X;
+				int dy = Cursor.Position.Y - point.Y;
+				PreviewPanel.Location = new Point(PreviewPanel.Location.X + dx, PreviewPanel.Location.Y + dy);
 				point = Cursor.Position;
 			}
 		}
@@ -788,9 +782,9 @@ namespace NorviTra.AidForm
 		private void SetControlsLocation()
 		{
 			// Centers the preview; the offsets go negative when it is larger than panel15.
-			int num = (panel15.Width - PreviewPanel.Width) / 2;
-			int num2 = (panel15.Height - PreviewPanel.Height) / 2;
-			PreviewPanel.Location = new Point(num, num2);
+			int x = (panel15.Width - PreviewPanel.Width) / 2;
+			int y = (panel15.Height - PreviewPanel.Height) / 2;
+			PreviewPanel.Location = new Point(x, y);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -912,7 +906,7 @@ namespace NorviTra.AidForm
 			this.Print.Image = global::NorviTra.Properties.Resources.symeDex_Num;
 			this.Print.Name = "Print";
 			this.Print.UseVisualStyleBackColor = false;
-			this.Print.Click += new System.EventHandler(this.Preview_Click);
+			this.Print.Click += new System.EventHandler(this.Print_Click);
 			// 
 			// tableLayoutPanel1
 			// 

@@ -150,7 +150,7 @@ namespace NorviTra.Tests
 		{
 			Find<RadioButton>("CurrentPage").Checked = true;
 			Click("btnNextData");
-			Assert.Equal(new List<int> { 2 }, typeof(PrintPreview).GetField("list", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form));
+			Assert.Equal(new List<int> { 2 }, typeof(PrintPreview).GetField("printPages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form));
 		}
 	
 		[Fact]
