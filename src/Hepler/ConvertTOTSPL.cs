@@ -37,8 +37,8 @@ namespace NorviTra.Hepler
             try
             {
                 Rotate = rotate;
-                string filenames = System.Windows.Forms.Application.StartupPath.ToString() + "\\temp\\" + System.IO.Path.GetFileName(path.Replace(".fmt", MultiLingual.Default.Suffix));
-                path = System.Windows.Forms.Application.StartupPath.ToString() + "\\temp\\" + System.IO.Path.GetFileName(path);
+                string filenames = System.Windows.Forms.Application.StartupPath + "\\temp\\" + System.IO.Path.GetFileName(path.Replace(".fmt", MultiLingual.Default.Suffix));
+                path = System.Windows.Forms.Application.StartupPath + "\\temp\\" + System.IO.Path.GetFileName(path);
                 // The source is opened before the old output is deleted, so a missing source
                 // returns false and leaves the earlier script in place.
                 using (Stream stream = new FileStream(filenames, FileMode.Open, FileAccess.Read))
@@ -52,8 +52,7 @@ namespace NorviTra.Hepler
                     System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                     xmlDoc.XmlResolver = null;
                     xmlDoc.Load(stream);
-                    XmlElement xmlRootElement = null;
-                    xmlRootElement = xmlDoc.DocumentElement;
+                    XmlElement xmlRootElement = xmlDoc.DocumentElement;
                     XmlNode picAreaNode = xmlRootElement.SelectSingleNode(string.Format("./{0}", "PictureArea"));
                     if (picAreaNode != null)
                     {
@@ -64,34 +63,26 @@ namespace NorviTra.Hepler
                         // 400x240 gives "SIZE 50mm,30mm", and 405 also gives 50mm.
                         SW.WriteLine("SIZE {0}mm,{1}mm", picAreaSize.Width / 8, picAreaSize.Height / 8);
                         SW.WriteLine("GAP 2 mm, 0 mm" + "\r\n" + "\n" + "CLS");
-                        // This syncs the printer with the static Bold field. ISBold only writes
+                        // This syncs the printer with the static Bold field. WriteBold only writes
                         // BOLD when the value changes, so the script has to start from a known
                         // state.
                         SW.WriteLine("BOLD {0}", Convert.ToInt32(Bold));
                     }
                     XmlNode objListNode = xmlRootElement.SelectSingleNode(string.Format("./{0}", "ObjectList"));
-                    XmlNodeList objNodeList = null;
                     // If there is no ObjectList, this throws and TXT returns false.
-                    objNodeList = objListNode.SelectNodes(string.Format("./{0}", "DrawObject"));
+                    XmlNodeList objNodeList = objListNode.SelectNodes(string.Format("./{0}", "DrawObject"));
 
                     foreach (XmlNode objNode in objNodeList)
                     {
-                        try
+                        XmlNode typeNode = objNode.SelectSingleNode(string.Format("./{0}", "Type"));
+                        string type = typeNode.InnerText;
+                        // One bad object stops the whole script. The file keeps the commands
+                        // written so far.
+                        if(!WriteTxt(type, objNode, SW))
                         {
-                            XmlNode typeNode = objNode.SelectSingleNode(string.Format("./{0}", "Type"));
-                            string type = typeNode.InnerText;
-                            // One bad object stops the whole script. The file keeps the commands
-                            // written so far.
-                            if(!WriteTxt(type, objNode, SW))
-                            {
-                                SW.Close();
-                                file.Close();
-                                return false;// 終止写入
-                            }
-                        }
-                        catch (Exception)
-                        {
-                            throw;
+                            SW.Close();
+                            file.Close();
+                            return false;// 終止写入
                         }
                     }
 
@@ -150,20 +141,20 @@ namespace NorviTra.Hepler
                         // Converts points to pixels at 96 DPI, so 9pt gives 12. The same value is
                         // used for both size arguments of TEXT.
                         int lineHeight = (int)(font.Size / 72 * 96);
-                        string type2 = XmlDocumentHelper.ReadXmlElement(node, "DataSourceType");
+                        string dataSourceType = XmlDocumentHelper.ReadXmlElement(node, "DataSourceType");
                         // The cast truncates after rounding, and the result is added to X. 9pt
                         // gives 0+1=1; 12pt gives 1+1=2.
                         int moveleft = (int)Math.Round(font.Size / 10, 2) + 1;
                         // DataSourceType "2" is a time stamp. It is written as a single TEXT line
                         // and ignores both Data and ColumnName.
-                        if (type2 == "2")
+                        if (dataSourceType == "2")
                         {
-                            string format = XmlDocumentHelper.ReadXmlElement(node, "MigrationTime");
-                            string Format = XmlDocumentHelper.ReadXmlElement(node, "DataFormat");
+                            string migrationTime = XmlDocumentHelper.ReadXmlElement(node, "MigrationTime");
+                            string dataFormat = XmlDocumentHelper.ReadXmlElement(node, "DataFormat");
                             // Produces "{$TIME <MigrationTime> <DataFormat>}", separated by single
                             // spaces.
-                            Data = string.Format("{0}{1}TIME {2} {3}{4}", "{", "$", format, Format, "}");
-                            ISBold(sw, font.Bold);
+                            Data = string.Format("{0}{1}TIME {2} {3}{4}", "{", "$", migrationTime, dataFormat, "}");
+                            WriteBold(sw, font.Bold);
                             sw.WriteLine("TEXT {0},{1},\"{2}\",{3},{4},{5},\"{6}\"", startPoint.X + moveleft, startPoint.Y, GetFonts(font.Name), AngleRound, lineHeight, lineHeight, Data);
                         }
                         else
@@ -189,7 +180,7 @@ namespace NorviTra.Hepler
                                         y = i * (int)(font.Height * 0.98f);//x1.0
                                         break;
                                     case 2:
-                                        y = i * (int)font.Height;//x1.2
+                                        y = i * font.Height;//x1.2
                                         break;
                                     case 3:
                                         y = i * (int)(font.Height * 1.5f);//x1.5
@@ -202,7 +193,7 @@ namespace NorviTra.Hepler
                                 // Each line is transformed on its own, so the rotation offset
                                 // applies to every line.
                                 startPoint = TransformCoordinates(startX, startY + y, Rotate);
-                                ISBold(sw, font.Bold);
+                                WriteBold(sw, font.Bold);
                                 sw.WriteLine("TEXT {0},{1},\"{2}\",{3},{4},{5},\"{6}\"", startPoint.X + moveleft, startPoint.Y, GetFonts(font.Name), AngleRound, lineHeight, lineHeight, lineTxts[i]);
                             }
                         }
@@ -216,7 +207,7 @@ namespace NorviTra.Hepler
                         Width = int.Parse(XmlDocumentHelper.ReadXmlElement(node, "Width"));
                         // HasLabel must read "True" or "False" (case-insensitive). Anything else
                         // throws and the object fails.
-                        int HasLable = Convert.ToInt16(Convert.ToBoolean(XmlDocumentHelper.ReadXmlElement(node, "HasLabel")));
+                        int HasLabel = Convert.ToInt16(Convert.ToBoolean(XmlDocumentHelper.ReadXmlElement(node, "HasLabel")));
                         AngleRound = int.Parse(XmlDocumentHelper.ReadXmlElement(node, "AngleRound"));
                         Data = XmlDocumentHelper.ReadXmlElement(node, "Data").Replace("\"", "\\[\"]");
                         font = XmlDocumentHelper.ReadFont2Xml(node, "Font");
@@ -226,7 +217,7 @@ namespace NorviTra.Hepler
                         // Integer division. Zoom 1 or 2 gives 0, 3 gives 1, and 6 gives 2.
                         int zoom = Convert.ToInt16(XmlDocumentHelper.ReadXmlElement(node, "Zoom")) / 3;
                         // Unrecognised BarcodeType values fall back to Code 128.
-                        string Type = GetBarcodeType(XmlDocumentHelper.ReadXmlElement(node, "BarcodeType"));
+                        string Type = GetBarcodeType(BarcodeType);
                         int lineheight = (int)(font.Size / 72 * 96);
                         int writeheight = 0;
                         // AngleRound values other than 0, 90, 180 and 270 write no barcode and
@@ -238,11 +229,11 @@ namespace NorviTra.Hepler
                                 // font.Height so the whole code stays within the designed Height.
                                 // For example, 100 - 20 gives 80-dot bars.
                                 writeheight = Height - font.Height;//打印字符串有偏移造成条码难以扫描
-                                if (HasLable != 0)
+                                if (HasLabel != 0)
                                 {
                                     // Only this branch syncs BOLD. The other angles print their
                                     // text with whatever bold state the previous object left.
-                                    ISBold(sw, font.Bold);
+                                    WriteBold(sw, font.Bold);
                                     sw.WriteLine("BARCODE {0},{1},\"{2}\",{3},{4},{5},{6},{7},\"{8}\"",
                                         startPoint.X, startPoint.Y, Type,
                                         writeheight, 2, AngleRound, zoom, zoom, Data);
@@ -256,7 +247,7 @@ namespace NorviTra.Hepler
                             // from Width instead of Height.
                             case 90:
                                 writeheight = Width - font.Height;
-                                if (HasLable != 0)
+                                if (HasLabel != 0)
                                     sw.WriteLine("BARCODE {0},{1},\"{2}\",{3},{4},{5},{6},{7},\"{8}\"",
                                     startPoint.X + Width, startPoint.Y, Type,
                                     writeheight, 2, AngleRound, zoom, zoom, Data);
@@ -269,7 +260,7 @@ namespace NorviTra.Hepler
                             // Width and Height.
                             case 180:
                                 writeheight = Height - font.Height;
-                                if (HasLable != 0)
+                                if (HasLabel != 0)
                                     sw.WriteLine("BARCODE {0},{1},\"{2}\",{3},{4},{5},{6},{7},\"{8}\"",
                                     startPoint.X + Width, startPoint.Y + Height, Type,
                                     writeheight, 2, AngleRound, zoom, zoom, Data);
@@ -283,7 +274,7 @@ namespace NorviTra.Hepler
                             // taken from Width.
                             case 270:
                                 writeheight = Width - font.Height;
-                                if (HasLable != 0)
+                                if (HasLabel != 0)
                                     sw.WriteLine("BARCODE {0},{1},\"{2}\",{3},{4},{5},{6},{7},\"{8}\"",
                                     startPoint.X, startPoint.Y + Height, Type,
                                     writeheight, 2, AngleRound, zoom, zoom, Data);
@@ -368,7 +359,7 @@ namespace NorviTra.Hepler
         /// Writes BOLD only when the requested weight differs from the last one written. It must
         /// run before the TEXT or BARCODE it applies to.
         /// </summary>
-        private static void ISBold(StreamWriter sw, bool bold)
+        private static void WriteBold(StreamWriter sw, bool bold)
         {
             if (Bold != bold)
             {
@@ -620,7 +611,7 @@ namespace NorviTra.Hepler
         /// </summary>
         /// <param name="unicodeString"></param>
         /// <returns></returns>
-        public static string Get_uft8(string unicodeString)
+        public static string Get_utf8(string unicodeString)
         {
             // UTF8Encoding replaces unpaired surrogates with U+FFFD. Other strings come back
             // equal, and null throws ArgumentNullException.
