@@ -21,11 +21,11 @@ namespace NorviTra.Hepler
         /// Chosen by OS bitness, not process bitness, so a 32-bit process on 64-bit Windows still
         /// calls ZPL_SDK.
         /// </summary>
-        bool type = System.Environment.Is64BitOperatingSystem;
+        bool is64BitOs = System.Environment.Is64BitOperatingSystem;
         int print = 0;//打印状态
         public DriverOs()
         {
-            if (type){
+            if (is64BitOs){
                 dll = new zpl_dll();
                 print = zpl_dll.PrinterCreator(ref dll.printer, "HM-T300");
                 // This overwrites the PrinterCreator result, so print only holds the PortOpen
@@ -42,7 +42,7 @@ namespace NorviTra.Hepler
         //关闭连接
         public void Dispose()
         {
-            if (type){
+            if (is64BitOs){
                 zpl_dll.PortClose(dll.printer);
                 zpl_dll.PrinterDestroy(dll.printer);
             }else{
@@ -62,13 +62,13 @@ namespace NorviTra.Hepler
             try
             {
                 // Unknown or null names give null, which concatenates as an empty template value.
-                string c = GetHoles(name);
+                string template = GetHoles(name);
                 // Quotes and line breaks are removed so the value cannot close the quoted field or
                 // start a new command line.
                 string pieces = value == null ? null : value.Replace("\"", "").Replace("\r", "").Replace("\n", "");
                 // Each command is ESC FS "& V1 setval <key> <value>" followed by CRLF. ASCII
                 // encoding turns any non-ASCII character into '?'.
-                byte[] str1 = System.Text.Encoding.ASCII.GetBytes("\u001B\u001C& V1 setval \"template\" \"" + c + "\"\r\n");
+                byte[] str1 = System.Text.Encoding.ASCII.GetBytes("\u001B\u001C& V1 setval \"template\" \"" + template + "\"\r\n");
                 byte[] str2 = System.Text.Encoding.ASCII.GetBytes("\u001B\u001C& V1 setval \"job_pieces\" \"" + pieces + "\"\r\n");
                 byte[] result = new byte[str1.Length + str2.Length];
                 str1.CopyTo(result, 0);//把str1，从结果的0开始复制，复制str1.Length的长度

@@ -21,9 +21,9 @@ namespace NorviTra.Hepler
             try
             {
                 //确认用户组 防止没有权限死循环
-                WindowsIdentity u = System.Security.Principal.WindowsIdentity.GetCurrent();
-                WindowsPrincipal cu = new WindowsPrincipal(u);
-                if (!cu.IsInRole(WindowsBuiltInRole.Administrator))
+                WindowsIdentity identity = WindowsIdentity.GetCurrent();
+                WindowsPrincipal principal = new WindowsPrincipal(identity);
+                if (!principal.IsInRole(WindowsBuiltInRole.Administrator))
                 {
                    return false;//没有管理权限
                 }
